@@ -12,7 +12,7 @@ namespace Plugin.Extension.LogEventSinks {
 
         public void Emit(LogEvent logEvent) {
             // A null format provider renders with the current culture.
-            var message = logEvent.RenderMessage(_formatProvider);
+            var message = logEvent.RenderMessage(_formatProvider ?? System.Globalization.CultureInfo.CurrentCulture);
             // Order matters: the exception case must be checked before the plain Error case, or
             // the exception would be dropped from the log.
             if (logEvent.Level == LogEventLevel.Error && logEvent.Exception != null) {
