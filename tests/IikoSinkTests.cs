@@ -32,10 +32,11 @@ namespace Plugin.Extension.Tests {
         }
 
         [Theory]
-        [InlineData(LogEventLevel.Error, "ERROR Failed")]
-        [InlineData(LogEventLevel.Fatal, "WARN Failed")]
-        public void MapsLevelWithoutException(LogEventLevel level, string expected) {
+        [InlineData(LogEventLevel.Fatal, "ERROR Failed")]
+        [InlineData(LogEventLevel.Warning, "WARN Failed")]
+        public void MapsLevelKeepingException(LogEventLevel level, string expected) {
             Assert.Equal(expected, Capture(null, log => log.Write(level, "Failed")).TrimEnd());
+            Assert.Equal(expected + " System.Exception: bad", Capture(null, log => log.Write(level, new Exception("bad"), "Failed")).TrimEnd());
         }
 
         private static string Capture(IFormatProvider formatProvider, Action<ILogger> write) {

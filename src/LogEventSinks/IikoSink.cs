@@ -15,11 +15,11 @@ namespace Plugin.Extension.LogEventSinks {
             var message = logEvent.RenderMessage(_formatProvider ?? System.Globalization.CultureInfo.CurrentCulture);
             // Order matters: the exception case must be checked before the plain Error case, or
             // the exception would be dropped from the log.
-            if (logEvent.Level == LogEventLevel.Error && logEvent.Exception != null) {
+            if (logEvent.Level >= LogEventLevel.Error && logEvent.Exception != null) {
                 Log.Error(message, logEvent.Exception);
                 return;
             }
-            if (logEvent.Level == LogEventLevel.Error) {
+            if (logEvent.Level >= LogEventLevel.Error) {
                 Log.Error(message);
                 return;
             }
@@ -27,8 +27,11 @@ namespace Plugin.Extension.LogEventSinks {
                 Log.Info(message);
                 return;
             }
-            // Every level other than Error and Information, including Fatal, Debug and Verbose,
-            // ends up in the warning log.
+            // Every other level ends up in the warning log.
+            if (logEvent.Exception != null) {
+                Log.Warn(message, logEvent.Exception);
+                return;
+            }
             Log.Warn(message);
         }
     }
